@@ -81,7 +81,7 @@ namespace Windows7API
             }
         }
 
-        private void Progress_Click(object sender, RoutedEventArgs e)
+        private async void Progress_Click(object sender, RoutedEventArgs e)
         {
             #region Barra Programmazione
             TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.Normal);
@@ -89,7 +89,7 @@ namespace Windows7API
             for (int MIN_VALUE = 0; MIN_VALUE <= MAX_VALUE; MIN_VALUE++)
             {
                 TaskbarManager.Instance.SetProgressValue(MIN_VALUE, MAX_VALUE);
-                System.Threading.Thread.Sleep(1500);
+                await System.Threading.Tasks.Task.Delay(1500);
             }
 
             TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.Error);
