@@ -86,9 +86,9 @@ namespace Windows7API
             #region Barra Programmazione
             TaskbarManager.Instance.SetProgressState(TaskbarProgressBarState.Normal);
 
-            for (int MIN_VALUE = 0; MIN_VALUE <= MAX_VALUE; MIN_VALUE++)
+            for (int currentValue = 0; currentValue <= MAX_VALUE; currentValue++)
             {
-                TaskbarManager.Instance.SetProgressValue(MIN_VALUE, MAX_VALUE);
+                TaskbarManager.Instance.SetProgressValue(currentValue, MAX_VALUE);
                 await System.Threading.Tasks.Task.Delay(1500);
             }
 
